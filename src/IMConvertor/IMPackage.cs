@@ -1,0 +1,12 @@
+namespace RenvoVo
+{
+    public enum OPIMType
+    {
+        MBox,
+        VCard,
+        Text,
+        Directory,
+        Info,
+        PkgInfo
+    }
+}
