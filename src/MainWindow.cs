@@ -372,7 +372,7 @@ namespace RenvoVo
                                     saveInSourceFolderCheckBox.Visible = false;
                                 if (saveInSourceFolderCheckBox.Checked)
                                 {
-                                    int i = strSourceDirectory.ToString().LastIndexOf('\\');
+                                    int i = strSourceDirectory.ToString().LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                                     if (i != -1)
                                     {
                                         destinationPathTextBox.Text = strSourceDirectory.Substring(0, i);

@@ -23,7 +23,7 @@ namespace RenvoVo
                     string DirectoryName = string.Empty;
                     try
                     {
-                        int file = strSourceDirece.LastIndexOf('\\');
+                        int file = strSourceDirece.LastIndexOf(Path.DirectorySeparatorChar);
                         if (file != -1)
                             DirectoryName = strSourceDirece.Substring(file + 1);
                     }
@@ -229,7 +229,7 @@ namespace RenvoVo
                     if (stopLoading)
                         break;
                     strPath = string.Empty;
-                    int lastSlash = strSourceDirece.LastIndexOf('\\');
+                    int lastSlash = strSourceDirece.LastIndexOf(Path.DirectorySeparatorChar);
                     if (lastSlash != -1)
                         strPath = strSourceDirece.Substring(lastSlash + 1);
                     try
