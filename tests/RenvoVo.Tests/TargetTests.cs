@@ -50,13 +50,11 @@ namespace RenvoVo.Tests
         [Fact]
         public void TheProfileTargetsFindTheProfileOrWarn()
         {
-            string roaming = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string local = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            string thunderbird = Path.Combine(roaming, "Thunderbird");
-            if (Directory.Exists(thunderbird))
-                Directory.Delete(thunderbird, true);
             using (Wizard wizard = new Wizard())
             {
+                string thunderbird = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Thunderbird");
+                if (Directory.Exists(thunderbird))
+                    Directory.Delete(thunderbird, true);
                 wizard.Next();
                 ComboBox targets = wizard.Get<ComboBox>("targetFormatComboBox");
                 TextBox destination = wizard.Get<TextBox>("txtPSTPath");
@@ -77,7 +75,7 @@ namespace RenvoVo.Tests
                 Assert.Equal(Path.Combine(thunderbird, "Profiles", "xyz.default", "Mail", "Local Folders"), destination.Text.Replace('\\', '/'));
                 Assert.Equal(destination.Text, wizard.Get<string>("profilePath"));
 
-                string localFolders = Path.Combine(local, "Thunderbird", "Local Profile", "Mail", "Local Folders");
+                string localFolders = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Thunderbird", "Local Profile", "Mail", "Local Folders");
                 Directory.CreateDirectory(localFolders);
                 targets.SelectedIndex = 18;
                 Assert.Equal(localFolders, destination.Text.Replace('\\', '/'));

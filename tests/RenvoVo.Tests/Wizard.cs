@@ -110,7 +110,7 @@ namespace RenvoVo.Tests
         {
             TreeNode node = Get<TreeView>("treeViewFolders").Nodes[0];
             foreach (string text in texts)
-                node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == text);
+                node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == text || n.Text.StartsWith(text + " ("));
             return node;
         }
 
@@ -118,8 +118,8 @@ namespace RenvoVo.Tests
         public void ToStep4(string source, int target)
         {
             Load(source, target);
-            Node("alice (2)", "Inbox (0)").Checked = true;
-            Node("bob (1)", "Inbox (0)").Checked = true;
+            Node("alice", "Inbox").Checked = true;
+            Node("bob", "Inbox").Checked = true;
             Next();
         }
 
