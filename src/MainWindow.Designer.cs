@@ -172,7 +172,7 @@ namespace RenvoVo
             //
             // lblLoading
             //
-            this.lblLoading.Location = new System.Drawing.Point(50, 30);
+            this.lblLoading.Location = new System.Drawing.Point(36, 396);
             this.lblLoading.Name = "lblLoading";
             this.lblLoading.Size = new System.Drawing.Size(200, 20);
             this.lblLoading.TabIndex = 4;
@@ -181,9 +181,9 @@ namespace RenvoVo
             //
             // picLoading
             //
-            this.picLoading.Location = new System.Drawing.Point(12, 24);
+            this.picLoading.Location = new System.Drawing.Point(6, 392);
             this.picLoading.Name = "picLoading";
-            this.picLoading.Size = new System.Drawing.Size(32, 32);
+            this.picLoading.Size = new System.Drawing.Size(24, 24);
             this.picLoading.TabIndex = 5;
             this.picLoading.TabStop = false;
             this.picLoading.Visible = false;
