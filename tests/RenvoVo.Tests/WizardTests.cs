@@ -13,6 +13,8 @@ namespace RenvoVo.Tests
             {
                 TabControl tabs = wizard.Get<TabControl>("mainTabControl");
                 Button button = wizard.Get<Button>("btnStartMigration");
+                wizard.Get<Button>("btnHelp").PerformClick();
+                Assert.Equal(wizard.Get<RichTextBox>("_rtbMain").Text, wizard.Messages.Single());
                 wizard.Next();
                 Assert.Equal(restStrings.P_destination, tabs.TabPages[0].Text);
                 Assert.True(wizard.Get<TextBox>("_txtUrl").Visible);
@@ -32,7 +34,7 @@ namespace RenvoVo.Tests
                 Assert.False(wizard.Get<TreeView>("treeViewFolders").Visible);
                 Assert.True(wizard.Get<ProgressBar>("prgProgress").Visible);
                 Assert.Same(wizard.Get<TabPage>("tabPageBig"), tabs.TabPages[1]);
-                Assert.Empty(wizard.Messages);
+                Assert.Single(wizard.Messages);
             }
         }
 
