@@ -29,16 +29,16 @@ namespace RenvoVo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.tabMigrationSteps = this._tabControlP1 = this.mainTabControl = new System.Windows.Forms.TabControl();
+            this.mainTabControl = new System.Windows.Forms.TabControl();
             this.tabPageSteps = new System.Windows.Forms.TabPage();
             this._rtbMain = new System.Windows.Forms.RichTextBox();
             this._lblTitle = new System.Windows.Forms.Label();
-            this.tbContainerXMLFilePath = this._txtUrl = new System.Windows.Forms.TextBox();
+            this.tbContainerXMLFilePath = new System.Windows.Forms.TextBox();
             this._lblLog = new System.Windows.Forms.Label();
             this.lblLoading = new System.Windows.Forms.Label();
             this.picLoading = new System.Windows.Forms.PictureBox();
-            this._migrateTree = this.tvFolderHierarchy = this.treeViewFolders = new System.Windows.Forms.TreeView();
-            this._groupBoxLog = this._panelMigrateReserve = new System.Windows.Forms.GroupBox();
+            this.treeViewFolders = new System.Windows.Forms.TreeView();
+            this._panelMigrateReserve = new System.Windows.Forms.GroupBox();
             this.prgProgress = new System.Windows.Forms.ProgressBar();
             this.chkUserFolder = new System.Windows.Forms.CheckBox();
             this.chkMessages = new System.Windows.Forms.CheckBox();
@@ -57,17 +57,17 @@ namespace RenvoVo
             this.targetFormatComboBox = new System.Windows.Forms.ComboBox();
             this.migrationInfoLabel = new System.Windows.Forms.Label();
             this.destinationPathLabel = new System.Windows.Forms.Label();
-            this.txtPSTPath = this.destinationPathTextBox = new System.Windows.Forms.TextBox();
+            this.destinationPathTextBox = new System.Windows.Forms.TextBox();
             this.browseDestinationButton = new System.Windows.Forms.Button();
             this.serverLabel = new System.Windows.Forms.Label();
-            this.MFC_Use_Cloud_svr = this.serverTextBox = new System.Windows.Forms.TextBox();
+            this.serverTextBox = new System.Windows.Forms.TextBox();
             this.credentialsLabel = new System.Windows.Forms.Label();
-            this.MFC_UseCloud_User_Insert = this.credentialsTextBox = new System.Windows.Forms.TextBox();
+            this.credentialsTextBox = new System.Windows.Forms.TextBox();
             this.serverOptionLabel = new System.Windows.Forms.Label();
             this.serverOptionTextBox = new System.Windows.Forms.TextBox();
             this.secondaryOptionLabel = new System.Windows.Forms.Label();
             this.secondaryOptionTextBox = new System.Windows.Forms.TextBox();
-            this._cbOST2PST = this.modeCheckBox = new System.Windows.Forms.CheckBox();
+            this.modeCheckBox = new System.Windows.Forms.CheckBox();
             this.modeLabel = new System.Windows.Forms.Label();
             this.namingOptionsLabel = new System.Windows.Forms.Label();
             this.namingOptionsComboBox = new System.Windows.Forms.ComboBox();
@@ -91,7 +91,7 @@ namespace RenvoVo
             this.tabPageBlockingPST = new System.Windows.Forms.TabPage();
             this.accountsTabPage = new System.Windows.Forms.TabPage();
             this.accountsHeaderLabel = new System.Windows.Forms.Label();
-            this._btnAddSource = this.btnStartMigration = new System.Windows.Forms.Button();
+            this.btnStartMigration = new System.Windows.Forms.Button();
             this.btnHelp = new System.Windows.Forms.Button();
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.PopulateSourceFileBgWorker = new System.ComponentModel.BackgroundWorker();
@@ -122,7 +122,7 @@ namespace RenvoVo
             //
             this.tabPageSteps.Controls.Add(this._rtbMain);
             this.tabPageSteps.Controls.Add(this._lblTitle);
-            this.tabPageSteps.Controls.Add(this._txtUrl);
+            this.tabPageSteps.Controls.Add(this.tbContainerXMLFilePath);
             this.tabPageSteps.Controls.Add(this._lblLog);
             this.tabPageSteps.Controls.Add(this.lblLoading);
             this.tabPageSteps.Controls.Add(this.picLoading);
@@ -741,22 +741,16 @@ namespace RenvoVo
         #endregion
 
         private System.Windows.Forms.TabControl mainTabControl;
-        private System.Windows.Forms.TabControl _tabControlP1;
-        private System.Windows.Forms.TabControl tabMigrationSteps;
         private System.Windows.Forms.TabPage tabPageSteps;
         private System.Windows.Forms.RichTextBox _rtbMain;
         private System.Windows.Forms.Label _lblTitle;
         private System.Windows.Forms.TextBox tbContainerXMLFilePath;
-        private System.Windows.Forms.TextBox _txtUrl;
         private System.Windows.Forms.Label _lblLog;
         private System.Windows.Forms.Label lblLoading;
         private System.Windows.Forms.PictureBox picLoading;
         private System.Windows.Forms.TreeView treeViewFolders;
-        private System.Windows.Forms.TreeView tvFolderHierarchy;
-        private System.Windows.Forms.TreeView _migrateTree;
         private System.Windows.Forms.TreeView tvMessageDirs;
         private System.Windows.Forms.GroupBox _panelMigrateReserve;
-        private System.Windows.Forms.GroupBox _groupBoxLog;
         private System.Windows.Forms.ProgressBar prgProgress;
         private System.Windows.Forms.CheckBox chkUserFolder;
         private System.Windows.Forms.CheckBox chkMessages;
@@ -776,20 +770,16 @@ namespace RenvoVo
         private System.Windows.Forms.Label migrationInfoLabel;
         private System.Windows.Forms.Label destinationPathLabel;
         private System.Windows.Forms.TextBox destinationPathTextBox;
-        private System.Windows.Forms.TextBox txtPSTPath;
         private System.Windows.Forms.Button browseDestinationButton;
         private System.Windows.Forms.Label serverLabel;
         private System.Windows.Forms.TextBox serverTextBox;
-        private System.Windows.Forms.TextBox MFC_Use_Cloud_svr;
         private System.Windows.Forms.Label credentialsLabel;
         private System.Windows.Forms.TextBox credentialsTextBox;
-        private System.Windows.Forms.TextBox MFC_UseCloud_User_Insert;
         private System.Windows.Forms.Label serverOptionLabel;
         private System.Windows.Forms.TextBox serverOptionTextBox;
         private System.Windows.Forms.Label secondaryOptionLabel;
         private System.Windows.Forms.TextBox secondaryOptionTextBox;
         private System.Windows.Forms.CheckBox modeCheckBox;
-        private System.Windows.Forms.CheckBox _cbOST2PST;
         private System.Windows.Forms.Label modeLabel;
         private System.Windows.Forms.Label namingOptionsLabel;
         private System.Windows.Forms.ComboBox namingOptionsComboBox;
@@ -814,7 +804,6 @@ namespace RenvoVo
         private System.Windows.Forms.TabPage accountsTabPage;
         private System.Windows.Forms.Label accountsHeaderLabel;
         private System.Windows.Forms.Button btnStartMigration;
-        private System.Windows.Forms.Button _btnAddSource;
         private System.Windows.Forms.Button btnHelp;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.ComponentModel.BackgroundWorker PopulateSourceFileBgWorker;

@@ -8,59 +8,57 @@ namespace RenvoVo
 		{
 			try
 			{
-				if (_tabControlP1.InvokeRequired)
+				if (mainTabControl.InvokeRequired)
 					this.Invoke(new D_goto_step(goto_step), step);
 				else
 				{
 					if (step == 1)
 					{
-						_tabControlP1.TabPages[0].Text = restStrings.P_load;
-						_tabControlP1.TabPages.Remove(tabPageBig);
+						mainTabControl.TabPages[0].Text = restStrings.P_load;
+						mainTabControl.TabPages.Remove(tabPageBig);
 
-						_tabControlP1.TabPages.Remove(tabPageBlockingPST);
+						mainTabControl.TabPages.Remove(tabPageBlockingPST);
 						_rtbMain.Visible = true;
 
 						_btnStart.Visible = false;
 						_lblLog.Visible = false;
-						_txtUrl.Visible = false;
+						tbContainerXMLFilePath.Visible = false;
 						_btnStop.Visible = false;
 						_btnNext.Visible = false;
 						_lblTitle.Visible = false;
 						_panelMigrate.Visible = false;
-						_migrateTree.Visible = false;
+						treeViewFolders.Visible = false;
 						_panelMigrateReserve.Visible = false;
-						_groupBoxLog.Visible = false;
 						_btnAddDestination.Visible = false;
 					}
 					else if (step == 2)
 					{
-						_tabControlP1.TabPages[0].Text = restStrings.P_destination;
-						_tabControlP1.TabPages.Remove(tabPageBig);
-						_tabControlP1.TabPages.Remove(tabPageBlockingPST);
+						mainTabControl.TabPages[0].Text = restStrings.P_destination;
+						mainTabControl.TabPages.Remove(tabPageBig);
+						mainTabControl.TabPages.Remove(tabPageBlockingPST);
 
 						_btnStart.Visible = true;
 
 						_panelMigrate.Visible = true;
 						_lblLog.Visible = true;
-						_txtUrl.Visible = true;
+						tbContainerXMLFilePath.Visible = true;
 						_btnStop.Visible = true;
 						_btnNext.Visible = true;
 						_lblTitle.Visible = true;
 
 						//disable
 						_rtbMain.Visible = false;
-						_migrateTree.Visible = false;
+						treeViewFolders.Visible = false;
 						_panelMigrateReserve.Visible = false;
-						_groupBoxLog.Visible = false;
 						_btnAddDestination.Visible = false;
 					}
 					else if (step == 3)
 					{
-						_tabControlP1.TabPages[0].Text = restStrings.P_migrate;
-						_tabControlP1.TabPages.Remove(tabPageBig);
-						_tabControlP1.TabPages.Remove(tabPageBlockingPST);
+						mainTabControl.TabPages[0].Text = restStrings.P_migrate;
+						mainTabControl.TabPages.Remove(tabPageBig);
+						mainTabControl.TabPages.Remove(tabPageBlockingPST);
 
-						_migrateTree.Visible = true;
+						treeViewFolders.Visible = true;
 
 						_btnStart.Visible = true;
 						_lblLog.Visible = false;
@@ -72,27 +70,27 @@ namespace RenvoVo
 						//disable
 						_rtbMain.Visible = false;
 						_panelMigrateReserve.Visible = false;
-						_txtUrl.Visible = false;
+						tbContainerXMLFilePath.Visible = false;
 
-						_btnAddSource.Text = restStrings.B_migrate;
+						btnStartMigration.Text = restStrings.B_migrate;
 					}
 					else if (step == 4)
 					{
-						_tabControlP1.TabPages[0].Text = restStrings.P_result;
+						mainTabControl.TabPages[0].Text = restStrings.P_result;
 
 						_panelMigrateReserve.Visible = true;
 
 						//disable
-						_migrateTree.Visible = false;
+						treeViewFolders.Visible = false;
 
-						_btnAddSource.Text = restStrings.B_result;
+						btnStartMigration.Text = restStrings.B_result;
 
-						if ((msg_src_id == 24 || msg_src_id == 25 || msg_src_id == 26) && _cbOST2PST.Checked == true)
+						if ((msg_src_id == 24 || msg_src_id == 25 || msg_src_id == 26) && modeCheckBox.Checked == true)
 						{
-							_btnAddSource.Text = restStrings.B_addDestination;
+							btnStartMigration.Text = restStrings.B_addDestination;
 						}
 
-						_tabControlP1.TabPages.Insert(1, tabPageBig);
+						mainTabControl.TabPages.Insert(1, tabPageBig);
 
 						InitPstMigrateSettings();
 					}

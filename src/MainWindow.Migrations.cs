@@ -27,7 +27,7 @@ namespace RenvoVo
 
         private void ImportMarkedMessages()
         {
-            string strPath = txtPSTPath.Text;
+            string strPath = destinationPathTextBox.Text;
             bool bAppend = false;
             MigrateMessages(delegate (string strFolder, string strFile, string strText)
             {
@@ -38,13 +38,13 @@ namespace RenvoVo
 
         private void UpdateMarkedMessages()
         {
-            string strPath = txtPSTPath.Text;
+            string strPath = destinationPathTextBox.Text;
             MigrateMessages(delegate (string strFolder, string strFile, string strText) { AppendMbox(strPath, strText, true); }, null);
         }
 
         private void MboxPackageMigration()
         {
-            string strPath = txtPSTPath.Text + Utils.GetString(970);
+            string strPath = destinationPathTextBox.Text + Utils.GetString(970);
             MigrateMessages(delegate (string strFolder, string strFile, string strText) { AppendMbox(strPath + strFolder + Utils.GetString(12540), strText, true); }, null);
         }
 
@@ -121,7 +121,7 @@ namespace RenvoVo
 
         private void ImapCsvMigration()
         {
-            string strCsv = txtPSTPath.Text + Utils.GetString(13778);
+            string strCsv = destinationPathTextBox.Text + Utils.GetString(13778);
             bool bAppend = false;
             MigrateMessages(delegate (string strFolder, string strFile, string strText)
             {
@@ -224,10 +224,10 @@ namespace RenvoVo
                 Client.Dispose();
                 Client = null;
             }
-            btnStartMigration.Text = (msg_src_id >= 24 && msg_src_id <= 26 && _cbOST2PST.Checked) ? restStrings.B_addDestination : restStrings.B_result;
+            btnStartMigration.Text = (msg_src_id >= 24 && msg_src_id <= 26 && modeCheckBox.Checked) ? restStrings.B_addDestination : restStrings.B_result;
             btnHelp.Enabled = true;
-            MFC_Use_Cloud_svr.Enabled = true;
-            MFC_UseCloud_User_Insert.Enabled = true;
+            serverTextBox.Enabled = true;
+            credentialsTextBox.Enabled = true;
             MessageBox.Show(strMessage, messageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -247,7 +247,7 @@ namespace RenvoVo
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Utils.GetString(13780)))
             {
                 key.SetValue(targetFormatComboBox.Name, m_nMigrateToType);
-                foreach (Control control in new Control[] { tbContainerXMLFilePath, txtPSTPath, chkUserFolder, chkMessages, txtMessages, chkMessageState, txtMessageState, chkCustomProperties, txtCustomProperties, chkMapiProperties, txtMapiProperties, chkContacts, txtContacts, chkTasks, txtTasks })
+                foreach (Control control in new Control[] { tbContainerXMLFilePath, destinationPathTextBox, chkUserFolder, chkMessages, txtMessages, chkMessageState, txtMessageState, chkCustomProperties, txtCustomProperties, chkMapiProperties, txtMapiProperties, chkContacts, txtContacts, chkTasks, txtTasks })
                     key.SetValue(control.Name, control is CheckBox ? ((CheckBox)control).Checked.ToString() : control.Text);
             }
         }

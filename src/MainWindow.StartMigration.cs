@@ -30,7 +30,7 @@ namespace RenvoVo
       {
          if ( m_nCurrentStep + 1 == 3 && tbContainerXMLFilePath.Text.Length == 0 )
          {
-            tabMigrationSteps.SelectedTab.Text = Utils.GetString( 572 );
+            mainTabControl.SelectedTab.Text = Utils.GetString( 572 );
             String strErrorMsg = Utils.GetString( 708 );
             MessageBoxButtons buttons = MessageBoxButtons.OK;
             DialogResult result = System.Windows.Forms.MessageBox.Show( strErrorMsg, m_strMigrationErrorMessage, buttons, MessageBoxIcon.Warning );
@@ -41,7 +41,7 @@ namespace RenvoVo
          {
             List<string> hierarchyDirs = new List<string>();
             btnStartMigration.Enabled = false;
-            List<string> strtmpArgs = GetCheckedNodesPath( tvFolderHierarchy.Nodes, ref hierarchyDirs );
+            List<string> strtmpArgs = GetCheckedNodesPath( treeViewFolders.Nodes, ref hierarchyDirs );
             btnStartMigration.Enabled = true;
 
             if ( strtmpArgs.Count == 0 )
@@ -317,27 +317,27 @@ namespace RenvoVo
                   {
                       DateTime myDateTime = DateTime.Now;
                       string sqlFormattedDate = myDateTime.ToString(Utils.GetString(1624));
-                      txtPSTPath.Text = sqlFormattedDate;
+                      destinationPathTextBox.Text = sqlFormattedDate;
                       btnStartMigration.Text = Utils.GetString(973);
-                      MFC_Use_Cloud_svr.Enabled = false;
-                      MFC_UseCloud_User_Insert.Enabled = false;
+                      serverTextBox.Enabled = false;
+                      credentialsTextBox.Enabled = false;
                       Client = null;
                       try
                       {
-                          MFC_Use_Cloud_svr.Text = MFC_Use_Cloud_svr.Text.Trim();
-                          MFC_UseCloud_User_Insert.Text = MFC_UseCloud_User_Insert.Text.Trim();
+                          serverTextBox.Text = serverTextBox.Text.Trim();
+                          credentialsTextBox.Text = credentialsTextBox.Text.Trim();
                       }
                       catch { }
                       LoginThread.RunWorkerAsync();
                   }
                   else
                   {
-                      if ( txtPSTPath.Text.Trim() != string.Empty )
+                      if ( destinationPathTextBox.Text.Trim() != string.Empty )
                       {
                           if ( strimportMethod == Utils.GetString( 3279 ) )
                           {
-                              if ( Directory.Exists( txtPSTPath.Text ) == false && m_nMigrateToType != 17 )
-                                  Directory.CreateDirectory( txtPSTPath.Text );
+                              if ( Directory.Exists( destinationPathTextBox.Text ) == false && m_nMigrateToType != 17 )
+                                  Directory.CreateDirectory( destinationPathTextBox.Text );
 
                               if ( m_nMigrateToType == 2 || m_nMigrateToType == 3 )
                               {
@@ -388,10 +388,10 @@ namespace RenvoVo
                               {
                                   DateTime myDateTime = DateTime.Now;
                                   string sqlFormattedDate = myDateTime.ToString( Utils.GetString( 3296 ) );
-                                  strConsoleDir = txtPSTPath.Text;
+                                  strConsoleDir = destinationPathTextBox.Text;
                                   strConsoleDir = strConsoleDir + Utils.GetString( 970 ) + sqlFormattedDate + Utils.GetString( 3317 );
-                                  txtPSTPath.Text = txtPSTPath.Text + Utils.GetString( 3326 );
-                                  DirectoryInfo di = Directory.CreateDirectory( txtPSTPath.Text );
+                                  destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString( 3326 );
+                                  DirectoryInfo di = Directory.CreateDirectory( destinationPathTextBox.Text );
                                   m_thrMigrationThread = new System.Threading.Thread( new System.Threading.ThreadStart( ConsoleEstimation ) );
                               }
                               else if ( m_nMigrateToType == 16 )
@@ -417,7 +417,7 @@ namespace RenvoVo
                                   FileStream estimationFile = File.Create( m_strEstimationPath );
                                   m_strEstimationPath = m_strEstimationDirectory + Utils.GetString( 970 ) + Utils.GetString( 3341 ) + sqlFormattedDate + Utils.GetString( 3360 );
                                   DirectoryInfo di = Directory.CreateDirectory( m_strEstimationPath );
-                                  txtPSTPath.Text = m_strEstimationPath;
+                                  destinationPathTextBox.Text = m_strEstimationPath;
                                   m_thrMigrationThread = new System.Threading.Thread( new System.Threading.ThreadStart( imapmigration ) );
                               }
                               else if ( m_nMigrateToType == 19 )
@@ -488,8 +488,8 @@ namespace RenvoVo
             m_bSourceFilesLoaded = false;
             if ( tvMessageDirs != null )
                tvMessageDirs.Nodes.Clear();
-            if ( tvFolderHierarchy != null )
-               tvFolderHierarchy.Nodes.Clear();
+            if ( treeViewFolders != null )
+               treeViewFolders.Nodes.Clear();
             m_skipSubFolder.Clear();
 
             lblLoading.Visible = true;

@@ -175,8 +175,8 @@ namespace RenvoVo
 
         private void LoginThread_DoWork(object sender, DoWorkEventArgs e)
         {
-            string[] server = MFC_Use_Cloud_svr.Text.Split(':');
-            string[] credentials = MFC_UseCloud_User_Insert.Text.Split(new char[] { ':' }, 2);
+            string[] server = serverTextBox.Text.Split(':');
+            string[] credentials = credentialsTextBox.Text.Split(new char[] { ':' }, 2);
             Client = new ImapClient();
             Client.Connect(server[0], server.Length > 1 ? int.Parse(server[1]) : 0, SecureSocketOptions.Auto);
             Client.Authenticate(credentials[0], credentials.Length > 1 ? credentials[1] : string.Empty);

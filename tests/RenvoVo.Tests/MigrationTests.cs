@@ -137,7 +137,7 @@ namespace RenvoVo.Tests
             using (Wizard wizard = new Wizard())
             {
                 wizard.ToStep4(source, 0);
-                wizard.Get<TextBox>("txtPSTPath").Text = mbox;
+                wizard.Get<TextBox>("destinationPathTextBox").Text = mbox;
                 wizard.Answer = DialogResult.Yes;
                 wizard.Next();
                 Assert.Equal(Utils.GetString(973), wizard.Get<Button>("btnStartMigration").Text);

@@ -34,8 +34,8 @@ namespace RenvoVo.Tests
         {
             Wizard wizard = new Wizard();
             wizard.ToStep4(Wizard.Source(), 21);
-            wizard.Get<TextBox>("MFC_Use_Cloud_svr").Text = Server;
-            wizard.Get<TextBox>("MFC_UseCloud_User_Insert").Text = credentials;
+            wizard.Get<TextBox>("serverTextBox").Text = Server;
+            wizard.Get<TextBox>("credentialsTextBox").Text = credentials;
             wizard.Run(null);
             return wizard;
         }
@@ -59,8 +59,8 @@ namespace RenvoVo.Tests
             {
                 Assert.StartsWith(Utils.GetString(13781), wizard.Messages.Last());
                 Assert.Contains(Utils.GetString(13781), wizard.Get<RichTextBox>("rtbLog").Text);
-                Assert.True(wizard.Get<TextBox>("MFC_Use_Cloud_svr").Enabled);
-                Assert.True(wizard.Get<TextBox>("MFC_UseCloud_User_Insert").Enabled);
+                Assert.True(wizard.Get<TextBox>("serverTextBox").Enabled);
+                Assert.True(wizard.Get<TextBox>("credentialsTextBox").Enabled);
                 Assert.Equal(restStrings.B_result, wizard.Get<Button>("btnStartMigration").Text);
             }
             Assert.Equal(bob, Count("bob/Inbox"));

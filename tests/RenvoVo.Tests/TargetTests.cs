@@ -15,7 +15,7 @@ namespace RenvoVo.Tests
             {
                 wizard.Next();
                 ComboBox targets = wizard.Get<ComboBox>("targetFormatComboBox");
-                TextBox destination = wizard.Get<TextBox>("txtPSTPath");
+                TextBox destination = wizard.Get<TextBox>("destinationPathTextBox");
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + Utils.GetString(970) + Utils.GetString(13770) + Utils.GetString(3843);
                 Assert.Equal(31, targets.Items.Count);
                 Assert.Equal(0, wizard.Get<int>("m_nMigrateToType"));
@@ -31,13 +31,13 @@ namespace RenvoVo.Tests
                 targets.SelectedIndex = 21;
                 Assert.Equal(21, wizard.Get<int>("m_nMigrateToType"));
                 Assert.Equal(Utils.GetString(3279), wizard.Get<string>("strimportMethod"));
-                Assert.True(wizard.Get<TextBox>("MFC_Use_Cloud_svr").Visible);
-                Assert.True(wizard.Get<TextBox>("MFC_UseCloud_User_Insert").Visible);
+                Assert.True(wizard.Get<TextBox>("serverTextBox").Visible);
+                Assert.True(wizard.Get<TextBox>("credentialsTextBox").Visible);
                 Assert.False(destination.Visible);
 
                 targets.SelectedIndex = 24;
                 Assert.True(wizard.Get<Panel>("adminOptionsPanel").Visible);
-                Assert.True(wizard.Get<CheckBox>("_cbOST2PST").Visible);
+                Assert.True(wizard.Get<CheckBox>("modeCheckBox").Visible);
                 Assert.True(wizard.Get<RadioButton>("singleAccountRadioButton").Checked);
 
                 targets.SelectedIndex = 30;
@@ -57,7 +57,7 @@ namespace RenvoVo.Tests
                     Directory.Delete(thunderbird, true);
                 wizard.Next();
                 ComboBox targets = wizard.Get<ComboBox>("targetFormatComboBox");
-                TextBox destination = wizard.Get<TextBox>("txtPSTPath");
+                TextBox destination = wizard.Get<TextBox>("destinationPathTextBox");
                 targets.SelectedIndex = 17;
                 Assert.Equal(Utils.GetString(13305), wizard.Messages.Last());
                 Assert.Equal("", destination.Text);

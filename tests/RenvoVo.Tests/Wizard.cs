@@ -100,7 +100,7 @@ namespace RenvoVo.Tests
         public void Load(string source, int target)
         {
             Next();
-            Get<TextBox>("_txtUrl").Text = source;
+            Get<TextBox>("tbContainerXMLFilePath").Text = source;
             Get<ComboBox>("targetFormatComboBox").SelectedIndex = target;
             Next();
             Wait(() => Get<bool>("m_bSourceFilesLoaded"));
@@ -127,7 +127,7 @@ namespace RenvoVo.Tests
         public void Run(string destination)
         {
             if (destination != null)
-                Get<TextBox>("txtPSTPath").Text = destination;
+                Get<TextBox>("destinationPathTextBox").Text = destination;
             int shown = Messages.Count;
             Next();
             Wait(() => Messages.Skip(shown).Any(m => m == Utils.GetString(13775) || m == Utils.GetString(13776) || m.StartsWith(Utils.GetString(13781))));

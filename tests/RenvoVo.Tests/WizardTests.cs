@@ -17,15 +17,15 @@ namespace RenvoVo.Tests
                 Assert.Equal(wizard.Get<RichTextBox>("_rtbMain").Text, wizard.Messages.Single());
                 wizard.Next();
                 Assert.Equal(restStrings.P_destination, tabs.TabPages[0].Text);
-                Assert.True(wizard.Get<TextBox>("_txtUrl").Visible);
+                Assert.True(wizard.Get<TextBox>("tbContainerXMLFilePath").Visible);
                 Assert.True(wizard.Get<ComboBox>("targetFormatComboBox").Visible);
-                wizard.Get<TextBox>("_txtUrl").Text = Wizard.Source();
+                wizard.Get<TextBox>("tbContainerXMLFilePath").Text = Wizard.Source();
                 wizard.Next();
                 wizard.Wait(() => wizard.Get<bool>("m_bSourceFilesLoaded"));
                 Assert.Equal(restStrings.P_migrate, tabs.TabPages[0].Text);
                 Assert.Equal(restStrings.B_migrate, button.Text);
                 Assert.True(wizard.Get<TreeView>("treeViewFolders").Visible);
-                Assert.False(wizard.Get<TextBox>("_txtUrl").Visible);
+                Assert.False(wizard.Get<TextBox>("tbContainerXMLFilePath").Visible);
                 wizard.Node("bob (1)", "Inbox (0)").Checked = true;
                 wizard.Next();
                 Assert.Equal(4, wizard.Step);
@@ -49,7 +49,7 @@ namespace RenvoVo.Tests
                 Assert.Equal(Utils.GetString(572), wizard.Get<TabControl>("mainTabControl").TabPages[0].Text);
                 Assert.Equal(2, wizard.Step);
 
-                wizard.Get<TextBox>("_txtUrl").Text = Wizard.Source();
+                wizard.Get<TextBox>("tbContainerXMLFilePath").Text = Wizard.Source();
                 wizard.Next();
                 wizard.Wait(() => wizard.Get<bool>("m_bSourceFilesLoaded"));
                 wizard.Next();
@@ -58,7 +58,7 @@ namespace RenvoVo.Tests
 
                 wizard.Node("bob (1)", "Inbox (0)").Checked = true;
                 wizard.Next();
-                TextBox destination = wizard.Get<TextBox>("txtPSTPath");
+                TextBox destination = wizard.Get<TextBox>("destinationPathTextBox");
                 destination.Text = "";
                 wizard.Next();
                 Assert.Equal(Utils.GetString(3382), wizard.Messages.Last());
