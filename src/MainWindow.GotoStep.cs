@@ -85,7 +85,7 @@ namespace RenvoVo
 
 						btnStartMigration.Text = restStrings.B_result;
 
-						if ((msg_src_id == 24 || msg_src_id == 25 || msg_src_id == 26) && modeCheckBox.Checked == true)
+						if ((m_nMigrateToType == 24 || m_nMigrateToType == 25 || m_nMigrateToType == 26) && modeCheckBox.Checked == true)
 						{
 							btnStartMigration.Text = restStrings.B_addDestination;
 						}

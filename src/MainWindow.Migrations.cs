@@ -224,7 +224,7 @@ namespace RenvoVo
                 Client.Dispose();
                 Client = null;
             }
-            btnStartMigration.Text = (msg_src_id >= 24 && msg_src_id <= 26 && modeCheckBox.Checked) ? restStrings.B_addDestination : restStrings.B_result;
+            btnStartMigration.Text = (m_nMigrateToType >= 24 && m_nMigrateToType <= 26 && modeCheckBox.Checked) ? restStrings.B_addDestination : restStrings.B_result;
             btnHelp.Enabled = true;
             serverTextBox.Enabled = true;
             credentialsTextBox.Enabled = true;

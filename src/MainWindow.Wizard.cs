@@ -38,23 +38,6 @@ namespace RenvoVo
         private bool stopLoading;
         private TreeNode addedNode;
 
-        private int selectedTargetIndex
-        {
-            get { return m_nMigrateToType; }
-            set { m_nMigrateToType = value; }
-        }
-
-        private int msg_src_id
-        {
-            get { return m_nMigrateToType; }
-        }
-
-        private string outputKind
-        {
-            get { return strimportMethod; }
-            set { strimportMethod = value; }
-        }
-
         public MainWindow()
         {
             InitializeComponent();

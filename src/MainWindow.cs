@@ -6,7 +6,7 @@ namespace RenvoVo
     {
         private void targetFormatComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            migrationInfoLabel.Text = Localization.Strings.Get(630);
+            migrationInfoLabel.Text = Utils.GetString(630);
             serverOptionLabel.Visible = false;
             serverOptionTextBox.Visible = false;
             secondaryOptionLabel.Visible = false;
@@ -25,8 +25,8 @@ namespace RenvoVo
             singleAccountRadioButton.Visible = false;
             multipleAccountsRadioButton.Visible = false;
             mainTabControl.TabPages.Remove(accountsTabPage);
-            selectedTargetIndex = targetFormatComboBox.SelectedIndex;
-            if (selectedTargetIndex == 0)
+            m_nMigrateToType = targetFormatComboBox.SelectedIndex;
+            if (m_nMigrateToType == 0)
             {
                 destinationPathLabel.Visible = true;
                 destinationPathTextBox.Visible = true;
@@ -53,13 +53,13 @@ namespace RenvoVo
                 namingOptionsLabel.Visible = false;
                 destinationPathTextBox.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                 saveFileDialog.InitialDirectory = destinationPathTextBox.Text;
-                outputKind = Localization.Strings.Get(3369);
+                strimportMethod = Utils.GetString(3369);
                 System.DateTime a = DateTime.Now;
-                string b = a.ToString(Localization.Strings.Get(1624));
-                string c = outputFilePrefix + Localization.Strings.Get(3843) + b;
+                string b = a.ToString(Utils.GetString(1624));
+                string c = outputFilePrefix + Utils.GetString(3843) + b;
                 saveFileDialog.FileName = c;
-                saveFileDialog.Filter = Localization.Strings.Get(12006);
-                destinationPathTextBox.Text = destinationPathTextBox.Text + Localization.Strings.Get(970) + c + Localization.Strings.Get(12540);
+                saveFileDialog.Filter = Utils.GetString(12006);
+                destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString(970) + c + Utils.GetString(12540);
                 formatOptionsButton.Enabled = true;
             }
             else
@@ -70,31 +70,31 @@ namespace RenvoVo
                 filterSettingsButton.Visible = false;
                 useFilterCheckBox.Enabled = false;
                 filterSettingsButton.Enabled = false;
-                if (selectedTargetIndex == 21 ||
-                    selectedTargetIndex == 22 ||
-                    selectedTargetIndex == 23 ||
-                    selectedTargetIndex == 24 ||
-                    selectedTargetIndex == 25 ||
-                    selectedTargetIndex == 26 ||
-                    selectedTargetIndex == 27 ||
-                    selectedTargetIndex == 28 ||
-                    selectedTargetIndex == 29 ||
-                    selectedTargetIndex == 30)
+                if (m_nMigrateToType == 21 ||
+                    m_nMigrateToType == 22 ||
+                    m_nMigrateToType == 23 ||
+                    m_nMigrateToType == 24 ||
+                    m_nMigrateToType == 25 ||
+                    m_nMigrateToType == 26 ||
+                    m_nMigrateToType == 27 ||
+                    m_nMigrateToType == 28 ||
+                    m_nMigrateToType == 29 ||
+                    m_nMigrateToType == 30)
                 {
-                    if (selectedTargetIndex == 21)
-                        serverLabel.Text = Localization.Strings.Get(12549);
+                    if (m_nMigrateToType == 21)
+                        serverLabel.Text = Utils.GetString(12549);
                     else
-                        if (selectedTargetIndex == 22)
-                            serverLabel.Text = Localization.Strings.Get(6089);
+                        if (m_nMigrateToType == 22)
+                            serverLabel.Text = Utils.GetString(6089);
                         else
-                            if (selectedTargetIndex == 23)
-                                serverLabel.Text = Localization.Strings.Get(12598);
+                            if (m_nMigrateToType == 23)
+                                serverLabel.Text = Utils.GetString(12598);
                             else
-                                if (selectedTargetIndex == 24)
+                                if (m_nMigrateToType == 24)
                                 {
-                                    accountsTabPage.Text = Localization.Strings.Get(12643);
-                                    accountsHeaderLabel.Text = Localization.Strings.Get(12674);
-                                    serverLabel.Text = Localization.Strings.Get(12723);
+                                    accountsTabPage.Text = Utils.GetString(12643);
+                                    accountsHeaderLabel.Text = Utils.GetString(12674);
+                                    serverLabel.Text = Utils.GetString(12723);
                                     adminOptionsPanel.Visible = true;
                                     useFilterCheckBox.Visible = true;
                                     filterSettingsButton.Visible = true;
@@ -105,20 +105,20 @@ namespace RenvoVo
                                         filterSettingsButton.Enabled = false;
                                     modeCheckBox.Visible = true;
                                     modeLabel.Visible = true;
-                                    modeLabel.Text = Localization.Strings.Get(12768);
+                                    modeLabel.Text = Utils.GetString(12768);
                                     if (modeCheckBox.Checked)
-                                        migrationInfoLabel.Text = Localization.Strings.Get(691);
+                                        migrationInfoLabel.Text = Utils.GetString(691);
                                     singleAccountRadioButton.Visible = true;
                                     multipleAccountsRadioButton.Visible = true;
                                     singleAccountRadioButton.Checked = true;
                                     multipleAccountsRadioButton.Checked = false;
                                 }
                                 else
-                                    if (selectedTargetIndex == 25)
+                                    if (m_nMigrateToType == 25)
                                     {
-                                        accountsTabPage.Text = Localization.Strings.Get(12643);
-                                        accountsHeaderLabel.Text = Localization.Strings.Get(12674);
-                                        serverLabel.Text = Localization.Strings.Get(12902);
+                                        accountsTabPage.Text = Utils.GetString(12643);
+                                        accountsHeaderLabel.Text = Utils.GetString(12674);
+                                        serverLabel.Text = Utils.GetString(12902);
                                         adminOptionsPanel.Visible = true;
                                         useFilterCheckBox.Visible = true;
                                         filterSettingsButton.Visible = true;
@@ -129,20 +129,20 @@ namespace RenvoVo
                                             filterSettingsButton.Enabled = false;
                                         modeCheckBox.Visible = true;
                                         modeLabel.Visible = true;
-                                        modeLabel.Text = Localization.Strings.Get(4501);
+                                        modeLabel.Text = Utils.GetString(4501);
                                         if (modeCheckBox.Checked)
-                                            migrationInfoLabel.Text = Localization.Strings.Get(691);
+                                            migrationInfoLabel.Text = Utils.GetString(691);
                                         singleAccountRadioButton.Visible = true;
                                         multipleAccountsRadioButton.Visible = true;
                                         singleAccountRadioButton.Checked = true;
                                         multipleAccountsRadioButton.Checked = false;
                                     }
                                     else
-                                        if (selectedTargetIndex == 26)
+                                        if (m_nMigrateToType == 26)
                                         {
-                                            accountsTabPage.Text = Localization.Strings.Get(12643);
-                                            accountsHeaderLabel.Text = Localization.Strings.Get(12674);
-                                            serverLabel.Text = Localization.Strings.Get(12939);
+                                            accountsTabPage.Text = Utils.GetString(12643);
+                                            accountsHeaderLabel.Text = Utils.GetString(12674);
+                                            serverLabel.Text = Utils.GetString(12939);
                                             adminOptionsPanel.Visible = true;
                                             useFilterCheckBox.Visible = true;
                                             filterSettingsButton.Visible = true;
@@ -153,35 +153,35 @@ namespace RenvoVo
                                                 filterSettingsButton.Enabled = false;
                                             modeCheckBox.Visible = true;
                                             modeLabel.Visible = true;
-                                            modeLabel.Text = Localization.Strings.Get(4501);
+                                            modeLabel.Text = Utils.GetString(4501);
                                             if (modeCheckBox.Checked)
-                                                migrationInfoLabel.Text = Localization.Strings.Get(691);
+                                                migrationInfoLabel.Text = Utils.GetString(691);
                                             singleAccountRadioButton.Visible = true;
                                             multipleAccountsRadioButton.Visible = true;
                                             singleAccountRadioButton.Checked = true;
                                             multipleAccountsRadioButton.Checked = false;
                                         }
                                         else
-                                            if (selectedTargetIndex == 27)
-                                                serverLabel.Text = Localization.Strings.Get(12986);
+                                            if (m_nMigrateToType == 27)
+                                                serverLabel.Text = Utils.GetString(12986);
                                             else
-                                                if (selectedTargetIndex == 28)
-                                                    serverLabel.Text = Localization.Strings.Get(13039);
+                                                if (m_nMigrateToType == 28)
+                                                    serverLabel.Text = Utils.GetString(13039);
                                                 else
-                                                    if (selectedTargetIndex == 29)
-                                                        serverLabel.Text = Localization.Strings.Get(13084);
+                                                    if (m_nMigrateToType == 29)
+                                                        serverLabel.Text = Utils.GetString(13084);
                                                     else
-                                                        if (selectedTargetIndex == 30)
-                                                            serverLabel.Text = Localization.Strings.Get(13121);
-                    outputKind = Localization.Strings.Get(3279);
+                                                        if (m_nMigrateToType == 30)
+                                                            serverLabel.Text = Utils.GetString(13121);
+                    strimportMethod = Utils.GetString(3279);
                     saveInSourceFolderCheckBox.Visible = false;
                     namingOptionsComboBox.Enabled = false;
                     namingOptionsComboBox.Visible = false;
                     namingOptionsLabel.Visible = false;
-                    if (selectedTargetIndex == 22 ||
-                        selectedTargetIndex == 24 ||
-                        selectedTargetIndex == 25 ||
-                        selectedTargetIndex == 26)
+                    if (m_nMigrateToType == 22 ||
+                        m_nMigrateToType == 24 ||
+                        m_nMigrateToType == 25 ||
+                        m_nMigrateToType == 26)
                         additionalOptionsPanel.Visible = false;
                     else
                         additionalOptionsPanel.Visible = true;
@@ -193,27 +193,27 @@ namespace RenvoVo
                     credentialsLabel.Visible = true;
                     credentialsTextBox.Visible = true;
                     DateTime d = DateTime.Now;
-                    string a = d.ToString(Localization.Strings.Get(1624));
+                    string a = d.ToString(Utils.GetString(1624));
                     destinationPathTextBox.Text = a;
-                    if (selectedTargetIndex == 24)
+                    if (m_nMigrateToType == 24)
                     {
                         modeCheckBox.Enabled = true;
                     }
                     else
-                        if (selectedTargetIndex == 25 || selectedTargetIndex == 26)
+                        if (m_nMigrateToType == 25 || m_nMigrateToType == 26)
                         {
                             serverOptionLabel.Visible = true;
-                            serverOptionLabel.Text = Localization.Strings.Get(13164);
+                            serverOptionLabel.Text = Utils.GetString(13164);
                             serverOptionTextBox.Visible = true;
                             secondaryOptionLabel.Visible = false;
                             secondaryOptionTextBox.Visible = false;
                             modeCheckBox.Enabled = true;
                         }
                         else
-                            if (selectedTargetIndex == 30)
+                            if (m_nMigrateToType == 30)
                             {
                                 serverOptionLabel.Visible = true;
-                                serverOptionLabel.Text = Localization.Strings.Get(13191);
+                                serverOptionLabel.Text = Utils.GetString(13191);
                                 secondaryOptionLabel.Visible = true;
                                 serverOptionTextBox.Visible = true;
                                 secondaryOptionTextBox.Visible = true;
@@ -228,7 +228,7 @@ namespace RenvoVo
                 }
                 else
                 {
-                    if (selectedTargetIndex == 14)
+                    if (m_nMigrateToType == 14)
                     {
                         destinationPathLabel.Visible = true;
                         destinationPathTextBox.Visible = true;
@@ -247,13 +247,13 @@ namespace RenvoVo
                         namingOptionsLabel.Visible = false;
                         destinationPathTextBox.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                         saveFileDialog.InitialDirectory = destinationPathTextBox.Text;
-                        outputKind = Localization.Strings.Get(3369);
+                        strimportMethod = Utils.GetString(3369);
                         System.DateTime a = DateTime.Now;
-                        string b = a.ToString(Localization.Strings.Get(1624));
-                        string c = outputFilePrefix + Localization.Strings.Get(3843) + b;
+                        string b = a.ToString(Utils.GetString(1624));
+                        string c = outputFilePrefix + Utils.GetString(3843) + b;
                         saveFileDialog.FileName = c;
-                        saveFileDialog.Filter = Localization.Strings.Get(13222);
-                        destinationPathTextBox.Text = destinationPathTextBox.Text + Localization.Strings.Get(970) + c + Localization.Strings.Get(13253);
+                        saveFileDialog.Filter = Utils.GetString(13222);
+                        destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString(970) + c + Utils.GetString(13253);
                     }
                     else
                     {
@@ -271,16 +271,16 @@ namespace RenvoVo
                         secondaryOptionLabel.Visible = false;
                         serverOptionTextBox.Visible = false;
                         secondaryOptionTextBox.Visible = false;
-                        if (selectedTargetIndex == 17)
+                        if (m_nMigrateToType == 17)
                         {
                             saveInSourceFolderCheckBox.Visible = false;
                             profileFound = false;
                             namingOptionsComboBox.Enabled = false;
                             string strWorkingDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-                            strWorkingDirectory += Localization.Strings.Get(13262);
+                            strWorkingDirectory += Utils.GetString(13262);
                             if (!System.IO.Directory.Exists(strWorkingDirectory))
                             {
-                                string strMsg = Localization.Strings.Get(13305);
+                                string strMsg = Utils.GetString(13305);
                                 System.Windows.Forms.MessageBoxButtons objButton = System.Windows.Forms.MessageBoxButtons.OK;
                                 var k = System.Windows.Forms.MessageBox.Show(strMsg, messageTitle, objButton, System.Windows.Forms.MessageBoxIcon.Exclamation);
                                 return;
@@ -289,29 +289,29 @@ namespace RenvoVo
                             try
                             {
                                 string strOutlookResource = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-                                strOutlookResource += Localization.Strings.Get(13445);
+                                strOutlookResource += Utils.GetString(13445);
                                 using (System.IO.StreamReader sr = new System.IO.StreamReader(strOutlookResource))
                                 {
                                     string strLine = sr.ReadLine();
                                     strFile = sr.ReadLine();
-                                    strFile = strFile.Replace(Localization.Strings.Get(13496), "");
+                                    strFile = strFile.Replace(Utils.GetString(13496), "");
                                 }
                             }
                             catch
                             {
                             }
-                            outputKind = Localization.Strings.Get(3279);
+                            strimportMethod = Utils.GetString(3279);
                             System.IO.DirectoryInfo objWorkingDirectory = new System.IO.DirectoryInfo(strWorkingDirectory);
                             string strDirName = string.Empty;
-                            if (!string.IsNullOrEmpty(strFile) && System.IO.Directory.Exists(strWorkingDirectory + Localization.Strings.Get(970) + strFile))
+                            if (!string.IsNullOrEmpty(strFile) && System.IO.Directory.Exists(strWorkingDirectory + Utils.GetString(970) + strFile))
                             {
-                                strDirName = strWorkingDirectory + Localization.Strings.Get(970) + strFile;
+                                strDirName = strWorkingDirectory + Utils.GetString(970) + strFile;
                             }
                             else
                             {
                                 foreach (System.IO.DirectoryInfo objDirectoryInfo in objWorkingDirectory.EnumerateDirectories())
                                 {
-                                    if (objDirectoryInfo.Name.EndsWith(Localization.Strings.Get(13531)) == true)
+                                    if (objDirectoryInfo.Name.EndsWith(Utils.GetString(13531)) == true)
                                     {
                                         strDirName = objDirectoryInfo.FullName;
                                         break;
@@ -321,29 +321,29 @@ namespace RenvoVo
                             if (strDirName.Length > 0)
                             {
                                 profileFound = true;
-                                strDirName += Localization.Strings.Get(13548);
+                                strDirName += Utils.GetString(13548);
                                 profilePath = strDirName;
                                 destinationPathTextBox.Text = profilePath;
                             }
                             else
                             {
-                                string strMsg = Localization.Strings.Get(13587);
+                                string strMsg = Utils.GetString(13587);
                                 System.Windows.Forms.MessageBoxButtons objButton = System.Windows.Forms.MessageBoxButtons.OK;
                                 var k = System.Windows.Forms.MessageBox.Show(strMsg, messageTitle, objButton, System.Windows.Forms.MessageBoxIcon.Exclamation);
                             }
                         }
                         else
-                            if (selectedTargetIndex == 18)
+                            if (m_nMigrateToType == 18)
                             {
                                 saveInSourceFolderCheckBox.Visible = false;
                                 profileFound = false;
                                 namingOptionsComboBox.Enabled = false;
                                 string strWorkingDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-                                strWorkingDirectory += Localization.Strings.Get(13755);
+                                strWorkingDirectory += Utils.GetString(13755);
                                 if (System.IO.Directory.Exists(strWorkingDirectory))
                                 {
-                                    outputKind = Localization.Strings.Get(3279);
-                                    strWorkingDirectory += Localization.Strings.Get(13548);
+                                    strimportMethod = Utils.GetString(3279);
+                                    strWorkingDirectory += Utils.GetString(13548);
                                     if (System.IO.Directory.Exists(strWorkingDirectory))
                                     {
                                         profileFound = true;
@@ -354,11 +354,11 @@ namespace RenvoVo
                             }
                             else
                             {
-                                if (selectedTargetIndex == 5
-                                    || selectedTargetIndex == 12
-                                    || selectedTargetIndex == 15
-                                    || selectedTargetIndex == 17
-                                    || selectedTargetIndex == 18)
+                                if (m_nMigrateToType == 5
+                                    || m_nMigrateToType == 12
+                                    || m_nMigrateToType == 15
+                                    || m_nMigrateToType == 17
+                                    || m_nMigrateToType == 18)
                                 {
                                     namingOptionsComboBox.Enabled = false;
                                     saveInSourceFolderCheckBox.Visible = false;
@@ -368,7 +368,7 @@ namespace RenvoVo
                                     namingOptionsComboBox.Enabled = true;
                                     saveInSourceFolderCheckBox.Visible = true;
                                 }
-                                if (selectedTargetIndex == 16)
+                                if (m_nMigrateToType == 16)
                                     saveInSourceFolderCheckBox.Visible = false;
                                 if (saveInSourceFolderCheckBox.Checked)
                                 {
@@ -378,24 +378,24 @@ namespace RenvoVo
                                         destinationPathTextBox.Text = strSourceDirectory.Substring(0, i);
                                     }
                                     else destinationPathTextBox.Text = strSourceDirectory;
-                                    outputKind = Localization.Strings.Get(3279);
+                                    strimportMethod = Utils.GetString(3279);
                                     browseDestinationButton.Enabled = false;
                                 }
                                 else
                                 {
                                     DateTime objDateTime = DateTime.Now;
-                                    string a = objDateTime.ToString(Localization.Strings.Get(1624));
+                                    string a = objDateTime.ToString(Utils.GetString(1624));
                                     string d = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
-                                    if (selectedTargetIndex == 19)
+                                    if (m_nMigrateToType == 19)
                                     {
-                                        d = d + Localization.Strings.Get(970) + outputFilePrefix + Localization.Strings.Get(13764) + a + Localization.Strings.Get(13769);
+                                        d = d + Utils.GetString(970) + outputFilePrefix + Utils.GetString(13764) + a + Utils.GetString(13769);
                                     }
                                     else
                                     {
-                                        d = d + Localization.Strings.Get(970) + outputFilePrefix + Localization.Strings.Get(3843) + a;
+                                        d = d + Utils.GetString(970) + outputFilePrefix + Utils.GetString(3843) + a;
                                     }
                                     destinationPathTextBox.Text = d;
-                                    outputKind = Localization.Strings.Get(3279);
+                                    strimportMethod = Utils.GetString(3279);
                                 }
                             }
                     }

@@ -129,14 +129,3 @@ namespace RenvoVo
         public static readonly string B_addDestination = "Add destination";
     }
 }
-
-namespace RenvoVo.Localization
-{
-    public static class Strings
-    {
-        public static string Get(int id)
-        {
-            return Utils.GetString(id);
-        }
-    }
-}

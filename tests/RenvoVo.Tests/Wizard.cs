@@ -67,11 +67,7 @@ namespace RenvoVo.Tests
 
         public T Get<T>(string name)
         {
-            object owner = Form;
-            FieldInfo field = typeof(MainWindow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-            if (field != null)
-                return (T)field.GetValue(owner);
-            return (T)typeof(MainWindow).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return (T)typeof(MainWindow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
         public int Step
