@@ -62,7 +62,7 @@ namespace RenvoVo
             for ( int i = 0; i < strtmpArgs.Count; i++ )
             {
                string path = String.Empty;
-               string s1 = hierarchyDirs[i].ToString();
+               string s1 = hierarchyDirs[i];
 
                while ( true )
                {
@@ -87,8 +87,8 @@ namespace RenvoVo
 
                if ( ( path != strSourceDirectory + Utils.GetString( 970 ) && strSourceDirectory.Length > 0 ) || m_bMapiMigItemType )
                {
-                  int addition = srcMboxFiles.Add( (object)path );
-                  int addition2 = srcFoldersList.Add( (object)strtmpArgs[i].ToString() );
+                  srcMboxFiles.Add( path );
+                  srcFoldersList.Add( strtmpArgs[i] );
 
                   try
                   {
@@ -391,7 +391,7 @@ namespace RenvoVo
                                   strConsoleDir = destinationPathTextBox.Text;
                                   strConsoleDir = strConsoleDir + Utils.GetString( 970 ) + sqlFormattedDate + Utils.GetString( 3317 );
                                   destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString( 3326 );
-                                  DirectoryInfo di = Directory.CreateDirectory( destinationPathTextBox.Text );
+                                  Directory.CreateDirectory( destinationPathTextBox.Text );
                                   m_thrMigrationThread = new System.Threading.Thread( new System.Threading.ThreadStart( ConsoleEstimation ) );
                               }
                               else if ( m_nMigrateToType == 16 )
@@ -407,16 +407,16 @@ namespace RenvoVo
                                   {
                                       try
                                       {
-                                          DirectoryInfo estimationDir = Directory.CreateDirectory( m_strEstimationDirectory );
+                                          Directory.CreateDirectory( m_strEstimationDirectory );
                                       }
                                       catch { }
                                   }
                                   DateTime myDateTime = DateTime.Now;
                                   string sqlFormattedDate = myDateTime.ToString( Utils.GetString( 1624 ) );
                                   m_strEstimationPath = m_strEstimationDirectory + Utils.GetString( 970 ) + Utils.GetString( 3341 ) + sqlFormattedDate;
-                                  FileStream estimationFile = File.Create( m_strEstimationPath );
+                                  File.Create( m_strEstimationPath );
                                   m_strEstimationPath = m_strEstimationDirectory + Utils.GetString( 970 ) + Utils.GetString( 3341 ) + sqlFormattedDate + Utils.GetString( 3360 );
-                                  DirectoryInfo di = Directory.CreateDirectory( m_strEstimationPath );
+                                  Directory.CreateDirectory( m_strEstimationPath );
                                   destinationPathTextBox.Text = m_strEstimationPath;
                                   m_thrMigrationThread = new System.Threading.Thread( new System.Threading.ThreadStart( imapmigration ) );
                               }

@@ -137,7 +137,7 @@ namespace RenvoVo
             byte[] signature = new byte[4];
             using (FileStream stream = File.OpenRead(file))
             {
-                return stream.Read(signature, 0, 4) == 4 && Encoding.ASCII.GetString(signature) == "!BDN";
+                return stream.Read(signature, 0, signature.Length) == signature.Length && Encoding.ASCII.GetString(signature) == "!BDN";
             }
         }
 

@@ -54,12 +54,11 @@ namespace RenvoVo
                 destinationPathTextBox.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                 saveFileDialog.InitialDirectory = destinationPathTextBox.Text;
                 strimportMethod = Utils.GetString(3369);
-                System.DateTime a = DateTime.Now;
-                string b = a.ToString(Utils.GetString(1624));
-                string c = outputFilePrefix + Utils.GetString(3843) + b;
-                saveFileDialog.FileName = c;
+                string strDate = DateTime.Now.ToString(Utils.GetString(1624));
+                string strFileName = outputFilePrefix + Utils.GetString(3843) + strDate;
+                saveFileDialog.FileName = strFileName;
                 saveFileDialog.Filter = Utils.GetString(12006);
-                destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString(970) + c + Utils.GetString(12540);
+                destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString(970) + strFileName + Utils.GetString(12540);
                 formatOptionsButton.Enabled = true;
             }
             else
@@ -192,9 +191,7 @@ namespace RenvoVo
                     serverTextBox.Visible = true;
                     credentialsLabel.Visible = true;
                     credentialsTextBox.Visible = true;
-                    DateTime d = DateTime.Now;
-                    string a = d.ToString(Utils.GetString(1624));
-                    destinationPathTextBox.Text = a;
+                    destinationPathTextBox.Text = DateTime.Now.ToString(Utils.GetString(1624));
                     if (m_nMigrateToType == 24)
                     {
                         modeCheckBox.Enabled = true;
@@ -248,12 +245,11 @@ namespace RenvoVo
                         destinationPathTextBox.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                         saveFileDialog.InitialDirectory = destinationPathTextBox.Text;
                         strimportMethod = Utils.GetString(3369);
-                        System.DateTime a = DateTime.Now;
-                        string b = a.ToString(Utils.GetString(1624));
-                        string c = outputFilePrefix + Utils.GetString(3843) + b;
-                        saveFileDialog.FileName = c;
+                        string strDate = DateTime.Now.ToString(Utils.GetString(1624));
+                        string strFileName = outputFilePrefix + Utils.GetString(3843) + strDate;
+                        saveFileDialog.FileName = strFileName;
                         saveFileDialog.Filter = Utils.GetString(13222);
-                        destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString(970) + c + Utils.GetString(13253);
+                        destinationPathTextBox.Text = destinationPathTextBox.Text + Utils.GetString(970) + strFileName + Utils.GetString(13253);
                     }
                     else
                     {
@@ -282,7 +278,7 @@ namespace RenvoVo
                             {
                                 string strMsg = Utils.GetString(13305);
                                 System.Windows.Forms.MessageBoxButtons objButton = System.Windows.Forms.MessageBoxButtons.OK;
-                                var k = System.Windows.Forms.MessageBox.Show(strMsg, messageTitle, objButton, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                                System.Windows.Forms.MessageBox.Show(strMsg, messageTitle, objButton, System.Windows.Forms.MessageBoxIcon.Exclamation);
                                 return;
                             }
                             string strFile = string.Empty;
@@ -292,7 +288,7 @@ namespace RenvoVo
                                 strOutlookResource += Utils.GetString(13445);
                                 using (System.IO.StreamReader sr = new System.IO.StreamReader(strOutlookResource))
                                 {
-                                    string strLine = sr.ReadLine();
+                                    sr.ReadLine();
                                     strFile = sr.ReadLine();
                                     strFile = strFile.Replace(Utils.GetString(13496), "");
                                 }
@@ -329,7 +325,7 @@ namespace RenvoVo
                             {
                                 string strMsg = Utils.GetString(13587);
                                 System.Windows.Forms.MessageBoxButtons objButton = System.Windows.Forms.MessageBoxButtons.OK;
-                                var k = System.Windows.Forms.MessageBox.Show(strMsg, messageTitle, objButton, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                                System.Windows.Forms.MessageBox.Show(strMsg, messageTitle, objButton, System.Windows.Forms.MessageBoxIcon.Exclamation);
                             }
                         }
                         else
@@ -383,18 +379,17 @@ namespace RenvoVo
                                 }
                                 else
                                 {
-                                    DateTime objDateTime = DateTime.Now;
-                                    string a = objDateTime.ToString(Utils.GetString(1624));
-                                    string d = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
+                                    string strDate = DateTime.Now.ToString(Utils.GetString(1624));
+                                    string strDestination = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                                     if (m_nMigrateToType == 19)
                                     {
-                                        d = d + Utils.GetString(970) + outputFilePrefix + Utils.GetString(13764) + a + Utils.GetString(13769);
+                                        strDestination = strDestination + Utils.GetString(970) + outputFilePrefix + Utils.GetString(13764) + strDate + Utils.GetString(13769);
                                     }
                                     else
                                     {
-                                        d = d + Utils.GetString(970) + outputFilePrefix + Utils.GetString(3843) + a;
+                                        strDestination = strDestination + Utils.GetString(970) + outputFilePrefix + Utils.GetString(3843) + strDate;
                                     }
-                                    destinationPathTextBox.Text = d;
+                                    destinationPathTextBox.Text = strDestination;
                                     strimportMethod = Utils.GetString(3279);
                                 }
                             }
