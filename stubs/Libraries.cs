@@ -1,6 +1,7 @@
-// Stand-in: the commercial libraries that the first commit's using lines name (Aspose.Email,
-// MailBee, Chilkat, UseOffice, NReco.PdfGenerator) are not served by any registry here, and the
-// code calls none of their members, so these namespaces are declared empty.
+// Stand-in: the commercial libraries that the using lines of MainWindow.StartMigration.cs and
+// MainWindow.CleanupHtml.cs name (Aspose.Email, MailBee, Chilkat, UseOffice, NReco.PdfGenerator) are
+// not served by any registry here, and the code calls none of their members, so these namespaces are
+// declared empty.
 namespace Aspose.Email.Mail
 {
 }
